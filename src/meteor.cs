@@ -68,6 +68,7 @@ te.y = 0.5f;
 this.gameObject.GetComponent<Renderer>().enabled = false;
 party.enableEmission = false;
 this.gameObject.GetComponent<BoxCollider>().enabled = false;
+Destroy(gameObject,5f);
 }
   }
 

@@ -7,7 +7,7 @@ public class MeteorTests
 public void ShowerFallsEverFaster()
 {
 Scene.Main();
-Assert.IsGreaterThan(48, Object.scene.Count);
+Assert.IsGreaterThan(11, Object.scene.Count);
 }
 [TestMethod]
 public void MeteorHitsPlayerOnceAndGoesOut()
@@ -16,8 +16,9 @@ Object.scene = [new() { tag = "Ground" }];
 var rock = Object.Instantiate(Scene.rock, new(0, 30, 0), Quaternion.identity);
 rock.LookAt(new(0, 0, 0));
 rock.SendMessage("OnTriggerEnter", new GameObject(new Collider()) { tag = "Player" }.GetComponent<Collider>());
-Object.Run(2);
+Object.Run(7);
 Assert.IsTrue(rock.GetComponent<meteor>().onetime2);
 Assert.IsFalse(rock.GetComponent<Renderer>().enabled);
+Assert.DoesNotContain(rock, Object.scene);
 }
 }
