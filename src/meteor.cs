@@ -56,12 +56,12 @@ onetime = true;
   if(other.gameObject.tag == "Ground")
   {
   Debug.Log("Create");
-  GameObject ob = Instantiate(battleground,te,Quaternion.identity) as GameObject;
+  GameObject ob = Instantiate(battleground,te,Quaternion.identity);
   Destroy(ob,5f);
 
   }
 te.y = 0.5f;
-  GameObject ob2 = Instantiate(Explosion,te,Quaternion.identity) as GameObject;
+  GameObject ob2 = Instantiate(Explosion,te,Quaternion.identity);
   Destroy(ob2,5f);
 
 

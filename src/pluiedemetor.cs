@@ -54,7 +54,7 @@ random_range = 10;
   ra += ra2;
   // Start and target points take separate random offsets, so paths usually slant.
   ra.y = 30 ;
-  GameObject ob = Instantiate(rock,ra,Quaternion.identity) as GameObject;
+  GameObject ob = Instantiate(rock,ra,Quaternion.identity);
 
   var ra3 = easy.me.iam.transform.position;
   var ra4 = Random.insideUnitSphere * random_range;
