@@ -50,15 +50,13 @@ random_range = 10;
   void ready()
   {
   var ra = easy.me.iam.transform.position;
-  var ra2 = Random.insideUnitSphere * random_range;
-  ra += ra2;
+  ra += Random.insideUnitSphere * random_range;
   // Start and target points take separate random offsets, so paths usually slant.
   ra.y = 30 ;
   GameObject ob = Instantiate(rock,ra,Quaternion.identity);
 
   var ra3 = easy.me.iam.transform.position;
-  var ra4 = Random.insideUnitSphere * random_range;
-  ra3 += ra4;
+  ra3 += Random.insideUnitSphere * random_range;
   ra3.y = 0 ;
   ob.transform.LookAt(ra3);
 
