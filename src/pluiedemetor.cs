@@ -35,7 +35,7 @@ random_time = new Vector2(0.9f, 1.8f);
 
 yield return new WaitForSeconds(15f);
 
-// After 90 seconds the spread shrinks, so meteors land closer.
+// After 75 seconds the spread shrinks, so meteors land closer.
 random_range = 15;
 
 yield return new WaitForSeconds(15f);
